@@ -60,6 +60,14 @@ namespace Ufopedia_AL.BOL
     /// et en éclatéen une liste de mots à l'espace; si c'est une ligne vide rend une tableau vide
     /// <param name="streamReader">fichier duquel les lignes sont lues</param>
     /// </summary>
+    public static string[] SkipCommentsReadLineBits(StreamReader streamReader)
+    {
+      return SkipCommentsReadLineBits(streamReader, null);
+    }
+
+    /// <summary>
+    /// comme <see cref="SkipCommentsReadLineBits(StreamReader)"/>, en ajoutant chaque ligne lue à <paramref name="readedLines"/>
+    /// </summary>
     public static string[] SkipCommentsReadLineBits(StreamReader streamReader, StringBuilder readedLines)
     {
       string[] ret = null;
