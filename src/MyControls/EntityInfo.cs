@@ -57,9 +57,8 @@ namespace Ufopedia_AL.MyControls
         private void ListBoxBeginUpdate(ListBox listBox)
         {
             listBox.BeginUpdate();
-            // Clearing DataSource first makes the later rebind to the same List instance take
-            // effect; without it the list box would keep showing the old contents after the list
-            // was refilled in place.
+            // Clearing DataSource first makes the later rebind take effect, and the box shows
+            // nothing while the lists are filled.
             listBox.DataSource = null;
         }
 
@@ -221,10 +220,13 @@ namespace Ufopedia_AL.MyControls
                 ListBoxBeginUpdate(IsPrereqForEntityListBox);
 
 
-                reqTechList.Clear();
-                reqBuildList.Clear();
-                reqEquipList.Clear();
-                reqTriggList.Clear();
+                // New lists each time, as isPrereqForList gets: a list refilled in place keeps the
+                // binding position of its old contents, which Mono's ListBox applies on rebinding
+                // and which throws once the list has shrunk below it.
+                reqTechList = new List<Entity>();
+                reqBuildList = new List<Entity>();
+                reqEquipList = new List<Entity>();
+                reqTriggList = new List<Entity>();
                 isPrereqForList.Clear();
 
                 // The Resource entities are not in this list, so they are gathered from
