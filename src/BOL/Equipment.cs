@@ -274,7 +274,7 @@ namespace Ufopedia_AL.BOL
 			// against a base level of 2 gives level 4.
 			if (valid &&
 				requirementForUsageEntity != null &&
-				requirementForUsageEntity.Level > level
+				requirementForUsageEntity.Level >= level
 			) level = (short)(requirementForUsageEntity.Level + 1);
 			return valid;
 		}
