@@ -115,8 +115,8 @@ namespace Ufopedia_AL {
 
         /// <summary>
         /// Deletes rows where no control starts. After an empty row, the controls below move up one
-        /// and the same index is checked again, while the spans of the controls above shrink by
-        /// one. If nothing lay below the empty row, only trailing rows remain and the loop stops.
+        /// and the same index is checked again, while the spans reaching over it shrink by one. If
+        /// nothing lay below the empty row, only trailing rows remain and the loop stops.
         /// </summary>
         private void RemoveEmptyRows() {
             SetMaxColAndRow();
@@ -135,7 +135,7 @@ namespace Ufopedia_AL {
                 if (isLine) {
                     moveSuccessful = true;
                     foreach (EntityShortInfo esi in shortInfoControls) {
-                        if (esi.Row < row && esi.RowSpan > 1)
+                        if (esi.Row < row && esi.Row + esi.RowSpan > row)
                             esi.RowSpan -= 1;
                         if (esi.Row > row) {
                             esi.Row -= 1;
