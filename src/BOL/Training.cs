@@ -85,10 +85,8 @@ namespace Ufopedia_AL.BOL
       // than one prerequisite.
       bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  ListOfPrecondition
       bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  Race = 02
-      bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  ID = 59
-      // The race is read from the line after the "Race" marker, mirroring how the id is taken from
-      // the line after its marker.
       building.race = (UnitRace)Convert.ToByte(bits[2]);
+      bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  ID = 59
 
       bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  InternalName = "Fui1_59"
       prereqName = bits[2].Trim('\"');

@@ -33,6 +33,7 @@ namespace Ufopedia_AL.Tests {
             Assert.Equal(new[] { "Tech_lasers" }, Get("Bld_radar").PrereqEntities.Select(e => e.Name));
             Assert.Equal(new[] { "Tech_lasers", "Metal2" }, Get("Eq_laser_rifle").PrereqEntities.Select(e => e.Name));
             Assert.Equal(new[] { "Tech_lasers" }, Get("TrainingTrain_psi").PrereqEntities.Select(e => e.Name));
+            Assert.Equal(UnitRace.Martian, ((Training)Get("TrainingTrain_psi")).Race);
 
             Assert.Equal(0, Get("Tech_basics").Level);
             Assert.Equal(1, Get("Tech_lasers").Level);
