@@ -334,11 +334,11 @@ namespace Ufopedia_AL.BOL
           {
             do
             {
-              // Skips an entry of an unused category; a null or empty line also stops the loop so
-              // end of file cannot loop forever.
+              // Skips an entry of an unused category, blank lines included; a null line also stops
+              // the loop so end of file cannot loop forever.
               l = streamReader.ReadLine();
             }
-            while (!string.IsNullOrEmpty(l) && l.Trim() != "END_OF_STR_RES");
+            while (l != null && l.Trim() != "END_OF_STR_RES");
           }
         }
       }

@@ -103,11 +103,12 @@ namespace Ufopedia_AL.MyControls
                 }
                 else
                 {
-                    // Only the old control is removed, not disposed, before a control of the right
-                    // type takes its place.
+                    // The old control is removed and disposed before a control of the right type
+                    // takes its place.
                     if (!(addon_control is TechInfo))
                     {
                         CharacteristicsTabPage.Controls.Remove(addon_control);
+                        addon_control.Dispose();
                         addon_control = new TechInfo(value as Technology);
                     }
                     else
@@ -127,6 +128,7 @@ namespace Ufopedia_AL.MyControls
                     if (!(addon_control is BuildingInfo))
                     {
                         CharacteristicsTabPage.Controls.Remove(addon_control);
+                        addon_control.Dispose();
                         addon_control = new BuildingInfo(value as Building);
                     }
                     else
@@ -146,6 +148,7 @@ namespace Ufopedia_AL.MyControls
                     if (!(addon_control is TrainingInfo))
                     {
                         CharacteristicsTabPage.Controls.Remove(addon_control);
+                        addon_control.Dispose();
                         addon_control = new TrainingInfo(value as Training);
                     }
                     else
@@ -167,6 +170,7 @@ namespace Ufopedia_AL.MyControls
                     if (!(addon_control is Label))
                     {
                         CharacteristicsTabPage.Controls.Remove(addon_control);
+                        addon_control.Dispose();
                         addon_control = new Label();
                     }
                     else
@@ -175,13 +179,13 @@ namespace Ufopedia_AL.MyControls
                     }
                 }
 
-                // A new Font is made from the current one on every call, so a reused label gets a
-                // fresh Bold font each time an unparsed entity is shown.
+                // The Bold font is made once, for a new label; a reused label keeps it.
                 Label label = (addon_control as Label);
                 label.Location = new Point(3, 10);
                 label.AutoSize = true;
                 label.Text = "Entity info isn't parsed yet. See Raw Data for more details.";
-                label.Font = new Font(label.Font, System.Drawing.FontStyle.Bold);
+                if (!label.Font.Bold)
+                    label.Font = new Font(label.Font, System.Drawing.FontStyle.Bold);
             }
 
             // A reused control is already on the page, so only a newly created one is docked and
