@@ -53,7 +53,7 @@ namespace Ufopedia_AL.BOL
       set { equipmentFileName = value; }
     }
 
-    public string TrainingFileNameFileName
+    public string TrainingFileName
     {
       get { return trainingFileName; }
       set { trainingFileName = value; }
