@@ -121,7 +121,6 @@ namespace Ufopedia_AL.BOL
         return;
 
       string[] bits = null;
-      string line = string.Empty;
 
       using (StreamReader streamReader = new StreamReader(technologiesFileName, Encoding.Default))
       {
@@ -153,7 +152,6 @@ namespace Ufopedia_AL.BOL
         return;
 
       string[] bits = null;
-      string line = string.Empty;
 
       using (StreamReader streamReader = new StreamReader(buildingsFileName, Encoding.Default))
       {
@@ -183,7 +181,6 @@ namespace Ufopedia_AL.BOL
         return;
 
       string[] bits = null;
-      string line = string.Empty;
 
       using (StreamReader streamReader = new StreamReader(triggersFileName, Encoding.Default))
       {
@@ -213,7 +210,6 @@ namespace Ufopedia_AL.BOL
         return;
 
       string[] bits = null;
-      string line = string.Empty;
 
       using (StreamReader streamReader = new StreamReader(equipmentFileName, Encoding.Default))
       {
@@ -243,7 +239,6 @@ namespace Ufopedia_AL.BOL
         return;
 
       string[] bits = null;
-      string line = string.Empty;
 
       using (StreamReader streamReader = new StreamReader(trainingFileName, Encoding.Default))
       {
@@ -299,7 +294,6 @@ namespace Ufopedia_AL.BOL
         string[] bits = null;
         string s = null, s2 = null, l = string.Empty;
         string[] bits2 = null;
-        string val = null;
         char[] chr1 = { ' ' };
         char[] chr2 = { ' ' , '\"' };
 
