@@ -58,46 +58,46 @@ namespace Ufopedia_AL.BOL
       System.Globalization.NumberFormatInfo format = new System.Globalization.NumberFormatInfo();
       format.NumberDecimalSeparator = ".";
 
-      Training building = new Training();
+      Training training = new Training();
       string[] bits = null;
       string prereqName = null;
       StringBuilder lines = new StringBuilder();
 
       bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  Name = 0
       bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  "00"
-      building.id = Convert.ToUInt16(bits[2]);
+      training.id = Convert.ToUInt16(bits[2]);
       bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  InternalName = "Fui1_49_72_a"
-      building.name = bits[2].Trim('\"');
+      training.name = bits[2].Trim('\"');
 
       bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  PointNeeded = 80
-      building.pointsNeeded = Convert.ToByte(bits[2]);
+      training.pointsNeeded = Convert.ToByte(bits[2]);
       bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  IsAllowedForSoldier = n
       // Only an exact "T" counts as allowed; any other value, including "n", reads as false.
-      building.isAllowedForSoldier = bits[2] == "T";
+      training.isAllowedForSoldier = bits[2] == "T";
       bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  IsAllowedForScientist = n
-      building.isAllowedForScientist = bits[2] == "T";
+      training.isAllowedForScientist = bits[2] == "T";
       bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  IsAllowedForTecnist = n
-      building.isAllowedForTechnician = bits[2] == "T";
+      training.isAllowedForTechnician = bits[2] == "T";
       bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  PermanentEffectName = ""
-      building.permanentEffectName = bits[2].Trim('\"');
+      training.permanentEffectName = bits[2].Trim('\"');
 
       // The precondition list is read as a fixed shape: one race line and one name, never more
       // than one prerequisite.
       bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  ListOfPrecondition
       bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  Race = 02
-      building.race = (UnitRace)Convert.ToByte(bits[2]);
+      training.race = (UnitRace)Convert.ToByte(bits[2]);
       bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  ID = 59
 
       bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  InternalName = "Fui1_59"
       prereqName = bits[2].Trim('\"');
       // An empty name means no prerequisite, so nothing is added.
       if (prereqName.Length > 0)
-        building.prereqNames.Add(prereqName);
+        training.prereqNames.Add(prereqName);
 
       bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  END_OF_ListOfTraining
-      building.rawData = lines.ToString();
+      training.rawData = lines.ToString();
 
-      return building;
+      return training;
     }
 
     public override void SetLocalizedStrings(Dictionary<string, string> localizedStrings)

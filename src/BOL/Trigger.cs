@@ -34,7 +34,7 @@ namespace Ufopedia_AL.BOL
       System.Globalization.NumberFormatInfo format = new System.Globalization.NumberFormatInfo();
       format.NumberDecimalSeparator = ".";
 
-      Trigger building = new Trigger();
+      Trigger trigger = new Trigger();
 
       string[] bits = null;
       StringBuilder lines = new StringBuilder();
@@ -43,14 +43,14 @@ namespace Ufopedia_AL.BOL
       bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  "00"
       // The id is the third token of the line after the ID marker, so the order of reads must
       // match the file layout exactly.
-      building.id = Convert.ToUInt16(bits[2]);
+      trigger.id = Convert.ToUInt16(bits[2]);
 
       bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  TimeDelay = 0.00000
-      building.timeDelay = Convert.ToSingle(bits[2], format);
+      trigger.timeDelay = Convert.ToSingle(bits[2], format);
       bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  InternalName = "Dr4ju_rider_3"
-      building.name = bits[2].Trim('\"');
+      trigger.name = bits[2].Trim('\"');
       bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  Type = 04
-      building.type = (TriggerType)Convert.ToByte(bits[2]);
+      trigger.type = (TriggerType)Convert.ToByte(bits[2]);
       // Delivery entries are read and discarded until their end marker; their text still lands in
       // rawData through the shared builder.
       do
@@ -61,9 +61,9 @@ namespace Ufopedia_AL.BOL
       // Consumes the closing marker of this record so the next Load starts at the following
       // record.
       bits = Common.SkipCommentsReadLineBits(streamReader, lines);//  END_OF_ListOfTech
-      building.rawData = lines.ToString();
+      trigger.rawData = lines.ToString();
 
-      return building;
+      return trigger;
     }
 
     /// <summary>
