@@ -122,17 +122,17 @@ namespace Ufopedia_AL {
             SetMaxColAndRow();
 
             bool rowsRemoved = false;
-            bool isLine;
+            bool empty;
             bool moveSuccessful = false;
             for (int row = 0; row <= maxRow && moveSuccessful == false; ) {
-                isLine = true;
+                empty = true;
                 foreach (EntityShortInfo esi in shortInfoControls) {
                     if (esi.Row == row) {
-                        isLine = false;
+                        empty = false;
                         break;
                     }
                 }
-                if (isLine) {
+                if (empty) {
                     moveSuccessful = true;
                     foreach (EntityShortInfo esi in shortInfoControls) {
                         if (esi.Row < row && esi.Row + esi.RowSpan > row)
@@ -203,27 +203,27 @@ namespace Ufopedia_AL {
 
         /// <summary>
         /// A copy of an entity that has another copy in a lower column is hidden along with its
-        /// prerequisites, which keeps the leftmost copies. The object casts make the comparison by
-        /// reference. Hidden controls then leave the list and the gaps they leave are closed.
+        /// prerequisites, which keeps the leftmost copies. Entities are compared by reference.
+        /// Hidden controls then leave the list and the gaps they leave are closed.
         /// </summary>
         private void RemoveDuplicates() {
             if (shortInfoControls.Count <= 2)
                 return;
 
-            bool toRemovedWasRemoved = false;
+            bool duplicateWasHidden = false;
             foreach (EntityShortInfo parent in shortInfoControls) {
                 foreach (EntityShortInfo child in shortInfoControls) {
-                    if (child != parent && (object)child.Entity == (object)parent.Entity) {
+                    if (child != parent && child.Entity == parent.Entity) {
                         if (child.Column < parent.Column) {
                             HideShortInfoControl(parent);
-                            toRemovedWasRemoved = true;
+                            duplicateWasHidden = true;
                             break;
                         }
                     }
                 }
             }
 
-            if (toRemovedWasRemoved) {
+            if (duplicateWasHidden) {
                 for (int i = 0; i < shortInfoControls.Count; ) {
                     if (!shortInfoControls[i].Visible)
                         shortInfoControls.Remove(shortInfoControls[i]);
