@@ -11,7 +11,7 @@ namespace Ufopedia_AL.MyControls
 	{
 		private System.ComponentModel.IContainer components = null;
 		private Label label1;
-		private Label baseTimeToDevelop;
+		private Label SizeTitle;
 		private Label KindValue;
 		private Label SizeValue;
 		private Label MeantFor;
@@ -104,7 +104,7 @@ namespace Ufopedia_AL.MyControls
 		private void InitializeComponent()
 		{
 			this.label1 = new Label();
-			this.baseTimeToDevelop = new Label();
+			this.SizeTitle = new Label();
 			this.KindValue = new Label();
 			this.SizeValue = new Label();
 			this.MeantFor = new Label();
@@ -128,14 +128,14 @@ namespace Ufopedia_AL.MyControls
 			this.label1.TabIndex = 1;
 			this.label1.Text = "Kind:";
 			// 
-			// baseTimeToDevelop
+			// SizeTitle
 			// 
-			this.baseTimeToDevelop.AutoSize = true;
-			this.baseTimeToDevelop.Location = new Point(3, 16);
-			this.baseTimeToDevelop.Name = "baseTimeToDevelop";
-			this.baseTimeToDevelop.Size = new Size(30, 13);
-			this.baseTimeToDevelop.TabIndex = 0;
-			this.baseTimeToDevelop.Text = "Size:";
+			this.SizeTitle.AutoSize = true;
+			this.SizeTitle.Location = new Point(3, 16);
+			this.SizeTitle.Name = "SizeTitle";
+			this.SizeTitle.Size = new Size(30, 13);
+			this.SizeTitle.TabIndex = 0;
+			this.SizeTitle.Text = "Size:";
 			// 
 			// KindValue
 			// 
@@ -266,7 +266,7 @@ namespace Ufopedia_AL.MyControls
 			this.Controls.Add(this.MeantFor);
 			this.Controls.Add(this.SizeValue);
 			this.Controls.Add(this.CapacityValue);
-			this.Controls.Add(this.baseTimeToDevelop);
+			this.Controls.Add(this.SizeTitle);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.MeantForValue);
 			this.Controls.Add(this.KindValue);
