@@ -194,15 +194,15 @@ namespace Ufopedia_AL.BOL
     /// </summary>
     public int CompareTo(object obj)
     {
-      Entity Pair = obj as Entity;
+      Entity other = obj as Entity;
 
-      if (Pair == null)
+      if (other == null)
       {
         throw new ArgumentException("object is not a EntityControl or is null!");
       }
 
       // Orders by prerequisite depth only. Entities on the same level compare as equal.
-      return this.level.CompareTo(Pair.level);
+      return this.level.CompareTo(other.level);
     }
 
     #endregion
