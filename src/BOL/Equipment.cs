@@ -179,7 +179,7 @@ namespace Ufopedia_AL.BOL
 			saStringBits = Common.SkipCommentsReadLineBits(streamReader, sbBitRawData);
 			if (saStringBits[1] == "1")
 			{
-				oEquipment.weapon = BOL.Equipment.WeaponData.Load(streamReader);
+				oEquipment.weapon = WeaponData.Load(streamReader);
 				// The section's raw text is moved into the record's raw text and then cleared in
 				// the section, so it is held in one place only.
 				sbBitRawData.Append(oEquipment.weapon.RawData);
@@ -189,7 +189,7 @@ namespace Ufopedia_AL.BOL
 			saStringBits = Common.SkipCommentsReadLineBits(streamReader, sbBitRawData);
 			if (saStringBits[1] == "1")
 			{
-				oEquipment.ammo = BOL.Equipment.AmmoData.Load(streamReader);
+				oEquipment.ammo = AmmoData.Load(streamReader);
 				sbBitRawData.Append(oEquipment.ammo.RawData);
 				oEquipment.ammo.ClearRawData();
 			}
@@ -197,7 +197,7 @@ namespace Ufopedia_AL.BOL
 			saStringBits = Common.SkipCommentsReadLineBits(streamReader, sbBitRawData);
 			if (saStringBits[1] == "1")
 			{
-				oEquipment.armour = BOL.Equipment.ArmourData.Load(streamReader);
+				oEquipment.armour = ArmourData.Load(streamReader);
 				sbBitRawData.Append(oEquipment.armour.RawData);
 				oEquipment.armour.ClearRawData();
 			}
@@ -205,7 +205,7 @@ namespace Ufopedia_AL.BOL
 			saStringBits = Common.SkipCommentsReadLineBits(streamReader, sbBitRawData);
 			if (saStringBits[1] == "1")
 			{
-				oEquipment.addon = BOL.Equipment.AddonData.Load(streamReader);
+				oEquipment.addon = AddonData.Load(streamReader);
 				sbBitRawData.Append(oEquipment.addon.RawData);
 				oEquipment.addon.ClearRawData();
 			}
@@ -213,7 +213,7 @@ namespace Ufopedia_AL.BOL
 			saStringBits = Common.SkipCommentsReadLineBits(streamReader, sbBitRawData);
 			if (saStringBits[1] == "1")
 			{
-				oEquipment.robotic = BOL.Equipment.RoboticData.Load(streamReader);
+				oEquipment.robotic = RoboticData.Load(streamReader);
 				sbBitRawData.Append(oEquipment.robotic.RawData);
 				oEquipment.robotic.ClearRawData();
 			}
@@ -221,7 +221,7 @@ namespace Ufopedia_AL.BOL
 			saStringBits = Common.SkipCommentsReadLineBits(streamReader, sbBitRawData);
 			if (saStringBits[1] == "1")
 			{
-				oEquipment.corpse = BOL.Equipment.CorpseData.Load(streamReader);
+				oEquipment.corpse = CorpseData.Load(streamReader);
 				sbBitRawData.Append(oEquipment.corpse.RawData);
 				oEquipment.corpse.ClearRawData();
 			}
@@ -229,7 +229,7 @@ namespace Ufopedia_AL.BOL
 			saStringBits = Common.SkipCommentsReadLineBits(streamReader, sbBitRawData);
 			if (saStringBits[1] == "1")
 			{
-				oEquipment.manufacturable = BOL.Equipment.ManufacturableData.Load(streamReader);
+				oEquipment.manufacturable = ManufacturableData.Load(streamReader);
 				// This replaces the list, which drops any usage requirement added earlier as a
 				// prerequisite; the production prerequisites are used instead.
 				oEquipment.prereqNames = oEquipment.manufacturable.PrereqNames;
