@@ -71,7 +71,7 @@ namespace Ufopedia_AL.BOL
     public static string[] SkipCommentsReadLineBits(StreamReader streamReader, StringBuilder readedLines)
     {
       string[] ret = null;
-      string line = null; ;
+      string line = null;
 
       // Keeps reading until it finds a line that is neither blank nor starting with ";", or the
       // file ends. When readedLines is given, every line read is appended to it, comment lines
